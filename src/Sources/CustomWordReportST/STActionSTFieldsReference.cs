@@ -1,0 +1,17 @@
+namespace Ralvelia.CustomWordReportST
+{
+    public class STActionSTFieldsReference : AbstractSTAction
+    {
+        public STActionSTFieldsReference()
+        {             
+            ProgID = "CustomWordReportST.STActionSTFieldsReference";
+            STSchema = "schemas-IBM-com/appscan#FieldsReference";
+            STName = "Fields Reference";
+            
+            Utils.Instance.GetFieldNames();
+            
+            menuItems.Add(new ActionVerb("Ralvelia Website", "IBM Website", new string[]{"IBM Website"}));
+            menuItems.Add(new ActionVerb("Help", "Fields Reference", new string[] { "Fields Reference" }));
+        }
+    }
+}
