@@ -11,11 +11,10 @@ using System.Collections;
 using System.Runtime.InteropServices;
 using Ralvelia.CustomWordReportST.Exceptions;
 using System.Reflection;
-using Ralvelia.CustomWordReportST.FieldsXTemplate;
 
 namespace Ralvelia.CustomWordReportST
 {
-    public class AbstractSTAction : ISmartTagAction, ISmartTagAction2 
+    public partial class AbstractSTAction : ISmartTagAction, ISmartTagAction2 
     {
         public List<ActionVerb> menuItems = new List<ActionVerb>();
         protected String ProgID = String.Empty;
@@ -271,7 +270,7 @@ namespace Ralvelia.CustomWordReportST
             catch (InvalidParameterValueException ex)
             {
                 string Caption = Strings.Instance.GetString("Global.ProductNameShort");
-                string Message = String.Format(Strings.Instance.GetString("ValidationMessages.InvalidCustomReportTemplate"), ex.ParameterName, ex.InvalidParameterValue);
+                string Message = String.Format(Strings.Instance.GetString("ValidationMessages.InvalidCustomReportTemplate"), ex.Param, ex.Value);
                 MessageBox.Show(Message, Caption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
             catch (InvalidTemplateFormatException)

@@ -12,7 +12,6 @@ namespace Ralvelia.CustomWordReportST
 	/// </summary>
 	public abstract partial class AbstractSTAction : ISmartTagAction
 	{
-        protected System.Collections.Generic.List<ActionVerb> menuItems;
 		protected String _STSchema = String.Empty;
 		protected String _STName = String.Empty;
 		protected String pageTitle = String.Empty;
