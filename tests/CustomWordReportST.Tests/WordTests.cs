@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Microsoft.Office.Interop.SmartTag;
 using Microsoft.Office.Interop.Word;
 using Ralvelia.CustomWordReportST;
@@ -29,6 +31,28 @@ namespace CustomWordReportST.Tests
             {
                 // Mono's Marshal.ReleaseComObject refuses a managed Target, after the verb's work.
             }
+        }
+
+        // Runs the call and returns the caption and text of the message box it shows, closing the box.
+        public static string Message(System.Action call)
+        {
+            string message = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, args) =>
+            {
+                foreach (Form form in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList())
+                {
+                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (text == null)
+                        continue;
+                    message = form.Text + ": " + text.GetValue(form);
+                    form.Close();
+                }
+            };
+            timer.Start();
+            call();
+            timer.Stop();
+            return message;
         }
 
         public static List<string> Codes(Document document)
@@ -72,7 +96,7 @@ namespace CustomWordReportST.Tests
         [InlineData(typeof(STActionTestPolicy), "TestPolicy Repeater", "TestPolicyIssuesTypeRepeaterStart TestPolicyIssuesTypeRepeaterIndex TestPolicyIssuesTypeRepeaterEnd")]
         public void MenuItemInsertsItsFieldsInOrder(Type actionType, string caption, string fields)
         {
-            Document document = new Application().ActiveDocument;
+            Document document = new Microsoft.Office.Interop.Word.Application().ActiveDocument;
 
             Word.Invoke((ISmartTagAction)Activator.CreateInstance(actionType), caption, new Range(document, 0));
 
