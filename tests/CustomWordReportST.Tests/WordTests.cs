@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -34,7 +33,7 @@ namespace CustomWordReportST.Tests
         }
 
         // Runs the call and returns the caption and text of the message box it shows, closing the box.
-        public static string Message(System.Action call)
+        public static string Message(Action call)
         {
             string message = null;
             Timer timer = new Timer { Interval = 50 };
@@ -53,11 +52,6 @@ namespace CustomWordReportST.Tests
             call();
             timer.Stop();
             return message;
-        }
-
-        public static List<string> Codes(Document document)
-        {
-            return document.Fields.Cast<Field>().Select(field => field.Code.Text).ToList();
         }
     }
 
@@ -100,7 +94,7 @@ namespace CustomWordReportST.Tests
 
             Word.Invoke((ISmartTagAction)Activator.CreateInstance(actionType), caption, new Range(document, 0));
 
-            Assert.Equal(fields.Split(' ').Select(field => " MERGEFIELD AS:" + field + " \\* MERGEFORMAT "), Word.Codes(document));
+            Assert.Equal(fields.Split(' ').Select(field => " MERGEFIELD AS:" + field + " \\* MERGEFORMAT "), document.Fields.Cast<Field>().Select(field => field.Code.Text));
         }
     }
 }
