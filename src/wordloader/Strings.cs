@@ -43,7 +43,7 @@ namespace Ralvelia.CustomWordReportST
 
 		private Strings()
 		{
-			CultureInfo culture = CultureInfo.GetCultureInfo(localeID);
+			CultureInfo culture = localeID == 0 ? CultureInfo.GetCultureInfo("en-US") : CultureInfo.GetCultureInfo(localeID);
 			if (culture.Name == "en-US")
 			{
 				localResourceManager = new ResourceManager("Ralvelia.CustomWordReportST.Resources.Strings", Assembly.GetExecutingAssembly());

@@ -14,10 +14,10 @@ namespace CustomWordReportST.Tests
     // Word's part: the calls Word makes on the add-in's COM objects.
     static class Word
     {
-        // Invokes the verb with this caption at the range, as Word does when the user picks it.
+        // Invokes the verb with this caption at the range, as Word does when the user picks it,
+        // without asking the action's name first, so the add-in's locale id is left unset.
         public static void Invoke(ISmartTagAction action, string caption, Range range)
         {
-            action.get_Name(1033);
             string smartTagName = action.get_SmartTagName(1);
             int verbId = Enumerable.Range(1, action.get_VerbCount(smartTagName))
                 .Select(index => action.get_VerbID(smartTagName, index))
