@@ -159,9 +159,8 @@ namespace Ralvelia.CustomWordReportST
 
             // non supported field
             string invalidChild = string.Empty;
-            string supporRelatedNamesString = string.Empty;
             string tmpParent = string.Empty;
-            string xmlNamespace = string.Empty;
+            string supportedFieldsInContext = string.Empty;
             string pattern = @"The element '(.*)' in namespace '(.*)' has invalid child element '(.*)' in namespace '(.*)'. List of possible elements expected: '(.*)' in namespace (.*)";
             regex = new Regex(pattern, RegexOptions.IgnoreCase);
             match = regex.Match(e.Message);
@@ -173,8 +172,8 @@ namespace Ralvelia.CustomWordReportST
                     tmpParent = match.Groups[1].Value;
 
                 invalidChild = match.Groups[3].Value;
-                xmlNamespace = match.Groups[5].Value;
-                nonSupportedFieldException = new NonSupportedFieldException(invalidChild, tmpParent, xmlNamespace);
+                supportedFieldsInContext = match.Groups[5].Value;
+                nonSupportedFieldException = new NonSupportedFieldException(invalidChild, tmpParent, supportedFieldsInContext);
             }
             else
             {
@@ -189,8 +188,8 @@ namespace Ralvelia.CustomWordReportST
                         tmpParent = match.Groups[1].Value;
 
                     invalidChild = match.Groups[3].Value;
-                    xmlNamespace = (match.Groups[5].Value).Substring(1);
-                    nonSupportedFieldException = new NonSupportedFieldException(invalidChild, tmpParent, xmlNamespace);
+                    supportedFieldsInContext = (match.Groups[5].Value).Substring(1);
+                    nonSupportedFieldException = new NonSupportedFieldException(invalidChild, tmpParent, supportedFieldsInContext);
                 }
             }
 

@@ -20,55 +20,55 @@ namespace Ralvelia.CustomWordReportST
 			string menuItemName = string.Empty;
 			ArrayList fields = Utils.Instance.GetFieldNames();
 
-			ArrayList issuesRepeater = Utils.FilterFieldNamesRepeater(fields, "RemediationType", true);
+			ArrayList remediationTypeFields = Utils.FilterFieldNamesRepeater(fields, "RemediationType", true);
 
-			ArrayList issuesRepeaterColor = Utils.FilterFieldNamesRepeater(issuesRepeater, "RemediationTypeRepeater", true);
-			issuesRepeaterColor = Utils.FilterFieldNamesRepeater(issuesRepeaterColor, "RemediationTypeRepeaterStart__Priority", false);
-			ArrayList hardCodedArray = new ArrayList();
-			ArrayList hardCodedArray0 = new ArrayList();
-			ArrayList hardCodedArray1 = new ArrayList();
+			ArrayList remediationTypeRepeaterFields = Utils.FilterFieldNamesRepeater(remediationTypeFields, "RemediationTypeRepeater", true);
+			remediationTypeRepeaterFields = Utils.FilterFieldNamesRepeater(remediationTypeRepeaterFields, "RemediationTypeRepeaterStart__Priority", false);
+			ArrayList remediationTypesHigh = new ArrayList();
+			ArrayList remediationTypesMedium = new ArrayList();
+			ArrayList remediationTypesLow = new ArrayList();
 
-			hardCodedArray.Add("RemediationTypeRepeaterStart<Priority=High>");
-			hardCodedArray.Add(issuesRepeaterColor[1]);
-			hardCodedArray.Add(issuesRepeaterColor[2]);
+			remediationTypesHigh.Add("RemediationTypeRepeaterStart<Priority=High>");
+			remediationTypesHigh.Add(remediationTypeRepeaterFields[1]);
+			remediationTypesHigh.Add(remediationTypeRepeaterFields[2]);
 			
-			hardCodedArray0.Add("RemediationTypeRepeaterStart<Priority=Medium>");
-			hardCodedArray0.Add(issuesRepeaterColor[1]);
-			hardCodedArray0.Add(issuesRepeaterColor[2]);
+			remediationTypesMedium.Add("RemediationTypeRepeaterStart<Priority=Medium>");
+			remediationTypesMedium.Add(remediationTypeRepeaterFields[1]);
+			remediationTypesMedium.Add(remediationTypeRepeaterFields[2]);
 			
-			hardCodedArray1.Add("RemediationTypeRepeaterStart<Priority=Low>");
-			hardCodedArray1.Add(issuesRepeaterColor[1]);
-			hardCodedArray1.Add(issuesRepeaterColor[2]);
+			remediationTypesLow.Add("RemediationTypeRepeaterStart<Priority=Low>");
+			remediationTypesLow.Add(remediationTypeRepeaterFields[1]);
+			remediationTypesLow.Add(remediationTypeRepeaterFields[2]);
 			
-			ArrayList issuesRepeaterEnd = Utils.FilterFieldNamesRepeater(issuesRepeater, "RemediationTypeRepeater", false);
-			issuesRepeaterEnd.Sort();
+			ArrayList justGeneralRemediationTypeFields = Utils.FilterFieldNamesRepeater(remediationTypeFields, "RemediationTypeRepeater", false);
+			justGeneralRemediationTypeFields.Sort();
 
 			menuItemName = "Remediation Type ///";
-			menuItems.Add(new ActionVerb("", menuItemName + "Remediation Type Repeater", Utils.GETStringArray(issuesRepeaterColor)));
-			menuItems.Add(new ActionVerb("", menuItemName + "Remediation Type Repeater<Priority=High>", Utils.GETStringArray(hardCodedArray)));
-			menuItems.Add(new ActionVerb("", menuItemName + "Remediation Type Repeater<Priority=Medium>", Utils.GETStringArray(hardCodedArray0)));
-			menuItems.Add(new ActionVerb("", menuItemName + "Remediation Type Repeater<Priority=Low>", Utils.GETStringArray(hardCodedArray1)));
+			menuItems.Add(new ActionVerb("", menuItemName + "Remediation Type Repeater", Utils.GETStringArray(remediationTypeRepeaterFields)));
+			menuItems.Add(new ActionVerb("", menuItemName + "Remediation Type Repeater<Priority=High>", Utils.GETStringArray(remediationTypesHigh)));
+			menuItems.Add(new ActionVerb("", menuItemName + "Remediation Type Repeater<Priority=Medium>", Utils.GETStringArray(remediationTypesMedium)));
+			menuItems.Add(new ActionVerb("", menuItemName + "Remediation Type Repeater<Priority=Low>", Utils.GETStringArray(remediationTypesLow)));
 			menuItemName = "Remediation Type ///General Fields ///";
-			menuItems.AddRange(Utils.GetMenuItems(issuesRepeaterEnd, menuItemName));
+			menuItems.AddRange(Utils.GetMenuItems(justGeneralRemediationTypeFields, menuItemName));
 
-			ArrayList remidiationRepeater = Utils.FilterFieldNamesRepeater(fields, "Remediation", true);
-			remidiationRepeater = Utils.FilterFieldNamesRepeater(remidiationRepeater, "RemediationType", false);
+			ArrayList remediationFields = Utils.FilterFieldNamesRepeater(fields, "Remediation", true);
+			remediationFields = Utils.FilterFieldNamesRepeater(remediationFields, "RemediationType", false);
 
-			ArrayList recommendationRepeaterEnd = Utils.FilterFieldNamesRepeater(remidiationRepeater, "RemediationRepeater", true);
-			ArrayList remediationEntity = Utils.FilterFieldNamesRepeater(remidiationRepeater, "RemediationEntity", true);
-			ArrayList recommendationRemediationRepeaterEnd = Utils.FilterFieldNamesRepeater(remidiationRepeater, "RemediationRepeater", false);
-			recommendationRemediationRepeaterEnd = Utils.FilterFieldNamesRepeater(recommendationRemediationRepeaterEnd, "RemediationEntity", false);
+			ArrayList remediationRepeaterFields = Utils.FilterFieldNamesRepeater(remediationFields, "RemediationRepeater", true);
+			ArrayList remediationEntity = Utils.FilterFieldNamesRepeater(remediationFields, "RemediationEntity", true);
+			ArrayList justGeneralRemediationFields = Utils.FilterFieldNamesRepeater(remediationFields, "RemediationRepeater", false);
+			justGeneralRemediationFields = Utils.FilterFieldNamesRepeater(justGeneralRemediationFields, "RemediationEntity", false);
 			remediationEntity.Sort();
-			recommendationRemediationRepeaterEnd.Sort();
+			justGeneralRemediationFields.Sort();
 
 			menuItemName = "Remediation ///";
-			menuItems.Add(new ActionVerb("", menuItemName + "Remediation Repeater", Utils.GETStringArray(recommendationRepeaterEnd)));
+			menuItems.Add(new ActionVerb("", menuItemName + "Remediation Repeater", Utils.GETStringArray(remediationRepeaterFields)));
 
 			menuItemName = "Remediation ///Entity Fields ///";
 			menuItems.AddRange(Utils.GetMenuItems(remediationEntity, menuItemName));
 
 			menuItemName = "Remediation ///General Fields ///";
-			menuItems.AddRange(Utils.GetMenuItems(recommendationRemediationRepeaterEnd, menuItemName));
+			menuItems.AddRange(Utils.GetMenuItems(justGeneralRemediationFields, menuItemName));
 			#endregion
 		}
 	}
