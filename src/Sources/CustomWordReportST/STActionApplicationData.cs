@@ -9,7 +9,7 @@ namespace Ralvelia.CustomWordReportST
         public STActionApplicationData()
         {
             ProgID = "CustomWordReportST.STActionApplicationData";
-            STSchema = "schemas-IBM-com/appscan#ApplicationData";
+            STSchema = STRecognizer.SchemaApplicationData;
             STName = "Application Data";
 
             string prefix = String.Empty;

@@ -9,7 +9,7 @@ namespace Ralvelia.CustomWordReportST
         public STActionIssues()
         {
             ProgID = "CustomWordReportST.STActionIssues";
-            STSchema = "schemas-IBM-com/appscan#Issues";
+            STSchema = STRecognizer.SchemaIssues;
             STName = "Issues";
 
             string prefix = String.Empty;

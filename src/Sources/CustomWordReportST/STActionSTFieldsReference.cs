@@ -5,7 +5,7 @@ namespace Ralvelia.CustomWordReportST
         public STActionSTFieldsReference()
         {             
             ProgID = "CustomWordReportST.STActionSTFieldsReference";
-            STSchema = "schemas-IBM-com/appscan#FieldsReference";
+            STSchema = STRecognizer.SchemaFieldsReference;
             STName = "Fields Reference";
             
             Utils.Instance.GetFieldNames();

@@ -8,7 +8,7 @@ namespace Ralvelia.CustomWordReportST
         public STActionScanData()
         {
             ProgID = "CustomWordReportST.STActionScanData";
-            STSchema = "schemas-IBM-com/appscan#ScanData";
+            STSchema = STRecognizer.SchemaScanData;
             STName = "Scan Data";
 
             string prefix = string.Empty;

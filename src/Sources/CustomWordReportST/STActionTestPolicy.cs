@@ -9,7 +9,7 @@ namespace Ralvelia.CustomWordReportST
         public STActionTestPolicy()
         {
             ProgID = "CustomWordReportST.STActionTestPolicy";
-            STSchema = "schemas-IBM-com/appscan#TestPolicy";
+            STSchema = STRecognizer.SchemaTestPolicy;
             STName = "Test Policy";
       
             string prefix = String.Empty;

@@ -9,7 +9,7 @@ namespace Ralvelia.CustomWordReportST
         public STActionTools()
         {
             ProgID = "CustomWordReportST.STActionTools";
-            STSchema = "schemas-IBM-com/appscan#Tools";
+            STSchema = STRecognizer.SchemaTools;
             STName = "Tools";
 
             string prefix = String.Empty;

@@ -8,7 +8,7 @@ namespace Ralvelia.CustomWordReportST
         public STActionURLs()
         {
             ProgID = "CustomWordReportST.STActionURLs";
-            STSchema = "schemas-IBM-com/appscan#URLs";
+            STSchema = STRecognizer.SchemaURLs;
             STName = "URLs";
 
             string prefix = string.Empty;
