@@ -65,7 +65,7 @@ namespace Ralvelia.CustomWordReportST
             shortcutTable = new System.Collections.Hashtable();
             foreach (FieldInfo fi in fields)
             {
-                shortcutTable.Add(fi.Name, (Shortcut)fi.GetValue(Shortcut.None));
+                shortcutTable.Add(fi.Name, fi.GetValue(Shortcut.None));
             }
         }
 
@@ -105,8 +105,7 @@ namespace Ralvelia.CustomWordReportST
 				return (string)cache[resourceId];
 
 			// retreive it
-			string str = "";
-			str = localResourceManager.GetString(resourceId);
+			string str = localResourceManager.GetString(resourceId);
 			if (str == null)
 				str = "<null>";
 

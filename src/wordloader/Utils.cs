@@ -164,8 +164,7 @@ namespace Ralvelia.CustomWordReportST
                 String[] fields = menuItems[VerbID - 1].FieldNames;
 
                 object fieldType = (WdFieldType.wdFieldMergeField);
-                bool locked = true;
-                object preserveFormatting = locked;
+                object preserveFormatting = true;
                 Fields wordFields = range.Fields;
                 for (int i = fields.Length - 1; i >= 0; i--)
                 {

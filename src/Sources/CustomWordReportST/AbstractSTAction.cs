@@ -132,16 +132,14 @@ namespace Ralvelia.CustomWordReportST
                 {
                     string[] fieldNames = menuItems[VerbID - 1].FieldNames;                    
                     object fieldType = WdFieldType.wdFieldMergeField;
-                    bool preserveFormatting = true;
-                    object missing = System.Reflection.Missing.Value;
+                    object preserveFormatting = true;
                     object fieldName;
-                    object fieldTextAsObj = preserveFormatting;
                     //insert the fields backwards to keep the range always at the start of the field
                     Fields fields = range.Fields;                    
                     for (int i = fieldNames.Length - 1; i >= 0; i--)
                     {
                         fieldName = "AS:" + fieldNames[i];
-                        fields.Add(range, ref fieldType, ref fieldName, ref fieldTextAsObj);                     
+                        fields.Add(range, ref fieldType, ref fieldName, ref preserveFormatting);                     
                     }
                 }
             }
@@ -345,7 +343,7 @@ namespace Ralvelia.CustomWordReportST
 
             Match m = null;
             Regex r = new Regex(@"MERGEFIELD (.*) \\\* MERGEFORMAT", RegexOptions.IgnoreCase);
-            Document activeDocument = (Document)range.Application.ActiveDocument;
+            Document activeDocument = range.Application.ActiveDocument;
             foreach (Microsoft.Office.Interop.Word.Field fld in activeDocument.Fields)
             {
                 if (fld.Type == WdFieldType.wdFieldMergeField)

@@ -80,7 +80,6 @@ namespace Ralvelia.CustomWordReportST
 
             ArrayList scriptParameterFields = Utils.FilterFieldNamesRepeater(fields, "ScriptParameter", true);
             ArrayList justRepeaterScriptParameterFields = Utils.FilterFieldNamesRepeater(scriptParameterFields, "ScriptParameterRepeater", true);
-            ArrayList scriptParameterParamValueFields = Utils.FilterFieldNamesRepeater(scriptParameterFields, "ScriptParameterParamValue", false);
             ArrayList justFieldsScriptParameterFields = Utils.FilterFieldNamesRepeater(scriptParameterFields, "ScriptParameterParamValue", false);
             justFieldsScriptParameterFields = Utils.FilterFieldNamesRepeater(justFieldsScriptParameterFields, "ScriptParameterRepeater", false);
             justFieldsScriptParameterFields.Sort();
