@@ -214,10 +214,12 @@ namespace Ralvelia.CustomWordReportST
                         {
                             string strTemp = reader.ReadToEnd();
 
-                            TextWriter writer = new StreamWriter(destPath);
-                            writer.Write(strTemp);
-                            writer.Flush();
-                            writer.Close();
+                            using (TextWriter writer = new StreamWriter(destPath))
+                            {
+                                writer.Write(strTemp);
+                                writer.Flush();
+                                writer.Close();
+                            }
                         }
                     }
                     catch (Exception ex)

@@ -72,7 +72,7 @@ namespace Ralvelia.CustomWordReportST
             menuItems.Add(new ActionVerb("", prefix + "Issue Repeater", Utils.GETStringArray(issueRepeaterFields)));
             prefix = "Issue ///Entity Fields ///";
             menuItems.AddRange(Utils.GetMenuItems(issueFieldsEntities, prefix));
-            prefix = "Issue Type ///General Fields ///";
+            prefix = "Issue ///General Fields ///";
 			menuItems.AddRange(Utils.GetMenuItems(justGeneralIssueTypes, prefix));
 
             // Variant
