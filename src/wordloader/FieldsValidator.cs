@@ -30,6 +30,8 @@ namespace Ralvelia.CustomWordReportST
         {
             schemaStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(schemaPath);
             schemaXMLReader = XmlReader.Create(schemaStream);
+            schemaXMLReader.Close();
+            schemaStream.Close();
         }
 
 		/// <summary>

@@ -39,7 +39,7 @@ namespace Ralvelia.CustomWordReportST.Exceptions
 		{
 			Param = param;
 			Value = value;
-			ValidValues = validValues.Split(", ".ToCharArray());
+			ValidValues = validValues.Split(new string[] { ", " }, StringSplitOptions.None);
 
 			if (ValidValues.Length == 1 && (ValidValues.GetValue(0)).ToString() == string.Empty)
 				ValidValues = new string[0];
